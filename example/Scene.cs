@@ -84,9 +84,14 @@ public class Scene {
 		Input.mouseDown = Input.mouseUp = false;
 	}
 
+	// The numbers, from 1, of the objects that are active: the page shown, the levels still locked.
+	public static int[] Shown (GameObject[] objects) {
+		return Enumerable.Range (1, objects.Length).Where (i => objects[i - 1].activeSelf).ToArray ();
+	}
+
 	public override string ToString () {
-		return "page " + string.Join (",", Enumerable.Range (1, 4).Where (i => pages[i - 1].activeSelf))
-			+ " | locked " + string.Join (" ", Enumerable.Range (1, 10).Where (i => level.lck[i - 1].activeSelf))
+		return "page " + string.Join (",", Shown (pages))
+			+ " | locked " + string.Join (" ", Shown (level.lck))
 			+ " | fade " + (image.enabled ? "on " : "off ") + image.color
 			+ " | sounds " + string.Join (" ", audio.played.Select (p => p.volume))
 			+ " | Quest " + PlayerPrefs.GetInt ("Quest")

@@ -1,19 +1,13 @@
 // One test a job of ../shared/JOBS.md, each on the example's scene, sent Start, frames and clicks as the example sends them.
 // The stand-in's PlayerPrefs and Input are static, so the tests share one class and never run side by side.
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class JobTests {
-	// The numbers, from 1, of the objects that are active.
-	static int[] Shown (GameObject[] objects) {
-		return Enumerable.Range (1, objects.Length).Where (i => objects[i - 1].activeSelf).ToArray ();
-	}
-
 	[Fact]
 	public void OpeningHidesTheSavedLocksAndTheFade () {
 		Scene scene = new Scene ("glob=3");
-		Assert.Equal (new[] { 4, 5, 6, 7, 8, 9, 10 }, Shown (scene.level.lck));
+		Assert.Equal (new[] { 4, 5, 6, 7, 8, 9, 10 }, Scene.Shown (scene.level.lck));
 		Assert.False (scene.image.enabled);
 	}
 
@@ -37,7 +31,7 @@ public class JobTests {
 		int[] pages = { 2, 3, 4, 3, 2, 1 };
 		for (int i = 0; i < buttons.Length; i++) {
 			scene.Act (buttons[i]);
-			Assert.Equal (new[] { pages[i] }, Shown (scene.pages));
+			Assert.Equal (new[] { pages[i] }, Scene.Shown (scene.pages));
 		}
 		Assert.Equal (6, scene.audio.played.Count);
 	}
@@ -47,11 +41,11 @@ public class JobTests {
 		Scene scene = new Scene ("Lock_F=4");
 		scene.Act ("swipe-left");
 		scene.Act ("swipe-left");
-		Assert.Equal (new[] { 3 }, Shown (scene.pages));
+		Assert.Equal (new[] { 3 }, Scene.Shown (scene.pages));
 		scene.Act ("swipe-right");
-		Assert.Equal (new[] { 2 }, Shown (scene.pages));
+		Assert.Equal (new[] { 2 }, Scene.Shown (scene.pages));
 		scene.Swipe (50, -300);
-		Assert.Equal (new[] { 2 }, Shown (scene.pages));
+		Assert.Equal (new[] { 2 }, Scene.Shown (scene.pages));
 		Assert.Equal (4, scene.level.lock_);
 	}
 
@@ -62,7 +56,7 @@ public class JobTests {
 	public void UnlockingHidesTheLocksLock_FNames (string button, int lockF, int[] locked) {
 		Scene scene = new Scene ("Lock_F=" + lockF);
 		scene.Act (button);
-		Assert.Equal (locked, Shown (scene.level.lck));
+		Assert.Equal (locked, Scene.Shown (scene.level.lck));
 	}
 
 	[Fact]
