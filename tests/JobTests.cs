@@ -51,7 +51,7 @@ public class JobTests {
 
 	[Theory]
 	[InlineData ("unLocking", 2, new[] { 1, 3, 4, 5, 6, 7, 8, 9, 10 })]
-	[InlineData ("saved", 4, new[] { 6, 7, 8, 9, 10 })]
+	[InlineData ("saved", 4, new[] { 5, 6, 7, 8, 9, 10 })]
 	[InlineData ("off_lock", 3, new[] { 5, 6, 7, 8, 9, 10 })]
 	public void UnlockingHidesTheLocksLock_FNames (string button, int lockF, int[] locked) {
 		Scene scene = new Scene ("Lock_F=" + lockF);

@@ -247,42 +247,42 @@ public class Happy_level : MonoBehaviour {
 		}
 		if (PlayerPrefs.GetInt("Lock_F") == 4)
 		{
-			for(int i=0;i<=4;i++)
+			for(int i=0;i<4;i++)
 			{
 				lck[i].SetActive(false);
 			}
 		}
 		if (PlayerPrefs.GetInt("Lock_F") == 5)
 		{
-			for(int i=0;i<=5;i++)
+			for(int i=0;i<5;i++)
 			{
 				lck[i].SetActive(false);
 			}
 		}
 		if (PlayerPrefs.GetInt("Lock_F") == 6)
 		{
-			for(int i=0;i<=6;i++)
+			for(int i=0;i<6;i++)
 			{
 				lck[i].SetActive(false);
 			}
 		}
 		if (PlayerPrefs.GetInt("Lock_F") == 7)
 		{
-			for(int i=0;i<=7;i++)
+			for(int i=0;i<7;i++)
 			{
 				lck[i].SetActive(false);
 			}
 		}
 		if (PlayerPrefs.GetInt("Lock_F") == 8)
 		{
-			for(int i=0;i<=8;i++)
+			for(int i=0;i<8;i++)
 			{
 				lck[i].SetActive(false);
 			}
 		}
 		if (PlayerPrefs.GetInt("Lock_F") == 9)
 		{
-			for(int i=0;i<=9;i++)
+			for(int i=0;i<9;i++)
 			{
 				lck[i].SetActive(false);
 			}
